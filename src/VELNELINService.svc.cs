@@ -17,6 +17,7 @@ namespace TORDENO
   {
     VELNELINDataContext dc = new VELNELINDataContext();
     String str = ConfigurationManager.ConnectionStrings["VELNELINConnectionString"].ConnectionString;
+    String smsGatewayUrl = ConfigurationManager.AppSettings["SMSGatewayUrl"];
     string mshr;
     #region For Agent
 
@@ -28,7 +29,7 @@ namespace TORDENO
       {
         int num = NextSecureNumber(11111, 99999);
         string strpostdata = "OTP to login to Sunrise Savings is " + num;
-        String ss = "http://sms.katapultweb.com/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + MobileNumber + "&text=" + strpostdata + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_OTP_TEMPLATE_ID";
+        String ss = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + MobileNumber + "&text=" + strpostdata + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_OTP_TEMPLATE_ID";
         String strResp = GetResponse(ss);
 
         mshr = strResp;
@@ -92,6 +93,14 @@ namespace TORDENO
       int res = 0;
       var data = dc.tblAccountHolders.OrderByDescending(obj=>obj.AccountHolderID).Where(obj =>obj.Name==Name && obj.AccountType == AccountType
       && obj.MobileNumber == MobileNumber).Take(1).SingleOrDefault();
+      if (data == null)
+      {
+        res = AddAccountHolderRecord(MobileNumber, Name, Handledby, DailyAmount, AccountType, CollectionDate, DailyFine, System.DBNull.Value, System.DBNull.Value);
+      }
+      if (res >= 1)
+      {
+        returnvalue = "Success";
+      }
       return returnvalue;
     }
     public string AddAccountHolderV1(string MobileNumber, string Name, string Handledby, string DailyAmount,
@@ -100,7 +109,35 @@ namespace TORDENO
     {
       String returnvalue = "Failed";
       int res = 0;
+      res = AddAccountHolderRecord(MobileNumber, Name, Handledby, DailyAmount, AccountType, CollectionDate, DailyFine, LoanAmount, Disbursecomment);
+      if (res >= 1)
+      {
+        returnvalue = "Success";
+      }
       return returnvalue;
+    }
+    private int AddAccountHolderRecord(string MobileNumber, string Name, string Handledby, string DailyAmount,
+      string AccountType, string CollectionDate, string DailyFine, object LoanAmount, object Disbursecomment)
+    {
+      using (SqlConnection con = new SqlConnection(str))
+      {
+        using (SqlCommand cmd = new SqlCommand("spAddAccountHolder", con))
+        {
+          con.Open();
+          cmd.CommandType = System.Data.CommandType.StoredProcedure;
+          cmd.Parameters.AddWithValue("@mobileNumber", MobileNumber);
+          cmd.Parameters.AddWithValue("@name", Name);
+          cmd.Parameters.AddWithValue("@handledby", Handledby);
+          cmd.Parameters.AddWithValue("@dailyAmount", DailyAmount);
+          cmd.Parameters.AddWithValue("@accountType", AccountType);
+          cmd.Parameters.AddWithValue("@collectionDate", CollectionDate);
+          cmd.Parameters.AddWithValue("@dailyFine", DailyFine);
+          cmd.Parameters.AddWithValue("@loanAmount", LoanAmount);
+          cmd.Parameters.AddWithValue("@disbursecomment", Disbursecomment);
+          cmd.Parameters.AddWithValue("@openDate", DateTime.UtcNow.AddMinutes(330).Date);
+          return cmd.ExecuteNonQuery();
+        }
+      }
     }
     #endregion
 
@@ -231,7 +268,7 @@ namespace TORDENO
           objCommand.CommandType = System.Data.CommandType.StoredProcedure;
           objCommand.Parameters.AddWithValue("@accno", AccNo);
           objCommand.Parameters.AddWithValue("@agencode", HandledBy);
-          objCommand.Parameters.AddWithValue("@tdat", DateTime.UtcNow.Date);
+          objCommand.Parameters.AddWithValue("@tdat", DateTime.UtcNow.AddMinutes(330).Date);
           objCommand.Parameters.AddWithValue("@tamount", TAmount);
           objCommand.Parameters.AddWithValue("@ttype", newTransactionType);
           objCommand.Parameters.AddWithValue("@naration", System.DBNull.Value);
@@ -244,7 +281,7 @@ namespace TORDENO
         {
           var AccntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).Take(1).SingleOrDefault();
           String msg = "INR " + TAmount + " " + situation + " " + DateTime.UtcNow.AddMinutes(330) + ". The Current Balance now is " + newBal + " Sunrise Savings";
-          String Url = "http://sms.katapultweb.com/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + AccntData.MobileNumber + "&text=" + msg + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_TRANSACTION_TEMPLATE_ID";
+          String Url = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + AccntData.MobileNumber + "&text=" + msg + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_TRANSACTION_TEMPLATE_ID";
           String strResp = GetResponse(Url);
           returnvalue = "Success";
         }
@@ -316,7 +353,7 @@ namespace TORDENO
             objCommand.CommandType = System.Data.CommandType.StoredProcedure;
             objCommand.Parameters.AddWithValue("@accno", AccNo);
             objCommand.Parameters.AddWithValue("@agencode", HandledBy);
-            objCommand.Parameters.AddWithValue("@tdat", DateTime.UtcNow.Date);
+            objCommand.Parameters.AddWithValue("@tdat", DateTime.UtcNow.AddMinutes(330).Date);
             objCommand.Parameters.AddWithValue("@tamount", TAmount);
             objCommand.Parameters.AddWithValue("@ttype", newTransactionType);
             objCommand.Parameters.AddWithValue("@naration", System.DBNull.Value);
@@ -336,7 +373,7 @@ namespace TORDENO
             objCommand.CommandType = System.Data.CommandType.StoredProcedure;
             objCommand.Parameters.AddWithValue("@accno", AccNo);
             objCommand.Parameters.AddWithValue("@agencode", HandledBy);
-            objCommand.Parameters.AddWithValue("@tdat", DateTime.UtcNow.Date);
+            objCommand.Parameters.AddWithValue("@tdat", DateTime.UtcNow.AddMinutes(330).Date);
             objCommand.Parameters.AddWithValue("@tamount", TAmount);
             objCommand.Parameters.AddWithValue("@ttype", newTransactionType);
             objCommand.Parameters.AddWithValue("@naration", System.DBNull.Value);
@@ -351,7 +388,7 @@ namespace TORDENO
         {
           var AccntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).Take(1).SingleOrDefault();
           String msg = "INR " + TAmount + " " + situation + " " + DateTime.UtcNow.AddMinutes(330) + ". The Current Balance now is " + newBal + " Sunrise Savings";
-          String Url = "http://sms.katapultweb.com/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + AccntData.MobileNumber + "&text=" + msg + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_TRANSACTION_TEMPLATE_ID";
+          String Url = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + AccntData.MobileNumber + "&text=" + msg + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_TRANSACTION_TEMPLATE_ID";
           String strResp = GetResponse(Url);
           returnvalue = "Success";
         }
@@ -1060,7 +1097,7 @@ namespace TORDENO
       {
         int num = NextSecureNumber(11111, 99999);
         string strpostdata = "OTP to login to Sunrise Savings is " + num;
-        String ss = "http://sms.katapultweb.com/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + MobileNumber + "&text=" + strpostdata + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_OTP_TEMPLATE_ID";
+        String ss = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + MobileNumber + "&text=" + strpostdata + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_OTP_TEMPLATE_ID";
         String strResp = GetResponse(ss);
 
         using (SqlConnection con = new SqlConnection(str))
@@ -1135,7 +1172,7 @@ namespace TORDENO
         }
         deposite = Convert.ToInt32(dc.vwTransactionDetails.Where(obj => obj.AccountNumber == item.AccountNumber.ToString() && obj.TransactionType == "Deposite").Select(obj => obj.TransactionAmount).Sum());
         withdraw = Convert.ToInt32(dc.vwTransactionDetails.Where(obj => obj.AccountNumber == item.AccountNumber.ToString() && obj.TransactionType == "Withdraw").Select(obj => obj.TransactionAmount).Sum());
-        withdraw = Convert.ToInt32(dc.vwTransactionDetails.Where(obj => obj.AccountNumber == item.AccountNumber.ToString() && obj.TransactionType == "Income").Select(obj => obj.TransactionAmount).Sum());
+        temploanamount = Convert.ToInt32(dc.vwTransactionDetails.Where(obj => obj.AccountNumber == item.AccountNumber.ToString() && obj.TransactionType == "Income").Select(obj => obj.TransactionAmount).Sum());
         if (item.AccountType == "DDS")
         {
           currentbalance = deposite - withdraw;

@@ -564,4 +564,430 @@ namespace TORDENO.Model
             }
         }
     }
+    
+    /// <summary>
+    /// One account holder as the holder lists and searches send it.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute()]
+    public class AccountHolderDataContract
+    {
+        private int AccountHolderIDField;
+
+        private string AccountNumberField;
+
+        private string NameField;
+
+        private string MobileNumberField;
+
+        private string AddressField;
+
+        private string HandledbyField;
+
+        private string DailyAmountField;
+
+        private string AccountTypeField;
+
+        private string AccountImageField;
+
+        private string PasswordField;
+
+        private bool InvisibleField;
+
+        private string IDProofField;
+
+        private string AddressProofField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int AccountHolderID
+        {
+            get
+            {
+                return this.AccountHolderIDField;
+            }
+            set
+            {
+                this.AccountHolderIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountNumber
+        {
+            get
+            {
+                return this.AccountNumberField;
+            }
+            set
+            {
+                this.AccountNumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name
+        {
+            get
+            {
+                return this.NameField;
+            }
+            set
+            {
+                this.NameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MobileNumber
+        {
+            get
+            {
+                return this.MobileNumberField;
+            }
+            set
+            {
+                this.MobileNumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Address
+        {
+            get
+            {
+                return this.AddressField;
+            }
+            set
+            {
+                this.AddressField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Handledby
+        {
+            get
+            {
+                return this.HandledbyField;
+            }
+            set
+            {
+                this.HandledbyField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DailyAmount
+        {
+            get
+            {
+                return this.DailyAmountField;
+            }
+            set
+            {
+                this.DailyAmountField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountType
+        {
+            get
+            {
+                return this.AccountTypeField;
+            }
+            set
+            {
+                this.AccountTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountImage
+        {
+            get
+            {
+                return this.AccountImageField;
+            }
+            set
+            {
+                this.AccountImageField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Password
+        {
+            get
+            {
+                return this.PasswordField;
+            }
+            set
+            {
+                this.PasswordField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Invisible
+        {
+            get
+            {
+                return this.InvisibleField;
+            }
+            set
+            {
+                this.InvisibleField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string IDProof
+        {
+            get
+            {
+                return this.IDProofField;
+            }
+            set
+            {
+                this.IDProofField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AddressProof
+        {
+            get
+            {
+                return this.AddressProofField;
+            }
+            set
+            {
+                this.AddressProofField = value;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// One account with its total, this month's and last month's balance, as the agent's lists send it.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute()]
+    public class DailyAccountHolderlist
+    {
+        private string AccountNumberField;
+
+        private string NameField;
+
+        private string AccountTypeField;
+
+        private string BalanceField;
+
+        private string CurrentMonthBalanceField;
+
+        private string PreviouMonthBalanceField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountNumber
+        {
+            get
+            {
+                return this.AccountNumberField;
+            }
+            set
+            {
+                this.AccountNumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name
+        {
+            get
+            {
+                return this.NameField;
+            }
+            set
+            {
+                this.NameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountType
+        {
+            get
+            {
+                return this.AccountTypeField;
+            }
+            set
+            {
+                this.AccountTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Balance
+        {
+            get
+            {
+                return this.BalanceField;
+            }
+            set
+            {
+                this.BalanceField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CurrentMonthBalance
+        {
+            get
+            {
+                return this.CurrentMonthBalanceField;
+            }
+            set
+            {
+                this.CurrentMonthBalanceField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PreviouMonthBalance
+        {
+            get
+            {
+                return this.PreviouMonthBalanceField;
+            }
+            set
+            {
+                this.PreviouMonthBalanceField = value;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// One account of a holder in the holder's own summary.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute()]
+    public class AccountHolderSummaryDataContract
+    {
+        private string AccountNumberField;
+
+        private string AccountTypeField;
+
+        private string AccountOpeningDateField;
+
+        private string AccountHolderNameField;
+
+        private string DepositField;
+
+        private string WithdrawField;
+
+        private string BalanceField;
+
+        private string AccountHolderMobileNumberField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountNumber
+        {
+            get
+            {
+                return this.AccountNumberField;
+            }
+            set
+            {
+                this.AccountNumberField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountType
+        {
+            get
+            {
+                return this.AccountTypeField;
+            }
+            set
+            {
+                this.AccountTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountOpeningDate
+        {
+            get
+            {
+                return this.AccountOpeningDateField;
+            }
+            set
+            {
+                this.AccountOpeningDateField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountHolderName
+        {
+            get
+            {
+                return this.AccountHolderNameField;
+            }
+            set
+            {
+                this.AccountHolderNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Deposit
+        {
+            get
+            {
+                return this.DepositField;
+            }
+            set
+            {
+                this.DepositField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Withdraw
+        {
+            get
+            {
+                return this.WithdrawField;
+            }
+            set
+            {
+                this.WithdrawField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Balance
+        {
+            get
+            {
+                return this.BalanceField;
+            }
+            set
+            {
+                this.BalanceField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountHolderMobileNumber
+        {
+            get
+            {
+                return this.AccountHolderMobileNumberField;
+            }
+            set
+            {
+                this.AccountHolderMobileNumberField = value;
+            }
+        }
+    }
 }

@@ -1,0 +1,31 @@
+// Stand-in for the SMS gateway, an outside HTTP service that can't be reached from here.
+// It listens at the service's SMSGatewayUrl, prints each message it gets and answers 200.
+using System;
+using System.Net;
+using System.Text;
+
+namespace SmsGateway
+{
+  public class Program
+  {
+    public static void Main(string[] args)
+    {
+      string url = args.Length > 0 ? args[0] : "http://localhost:9090";
+      HttpListener listener = new HttpListener();
+      listener.Prefixes.Add(url.TrimEnd('/') + "/");
+      listener.Start();
+      Console.WriteLine("SMS gateway stand-in listening on " + url);
+      while (true)
+      {
+        HttpListenerContext context = listener.GetContext();
+        string number = context.Request.QueryString["number"];
+        string text = context.Request.QueryString["text"];
+        Console.WriteLine("SMS to " + number + ": " + text);
+        byte[] body = Encoding.UTF8.GetBytes("OK");
+        context.Response.StatusCode = 200;
+        context.Response.OutputStream.Write(body, 0, body.Length);
+        context.Response.Close();
+      }
+    }
+  }
+}

@@ -1,0 +1,62 @@
+using Xunit;
+
+namespace TORDENO.Tests
+{
+  public class OtpLoginTests
+  {
+    static string LatestCode(string mobile)
+    {
+      return (string)Db.Scalar("SELECT OTPCode FROM tblOTP WHERE MobileNumber = @p0 ORDER BY OTPID DESC LIMIT 1", mobile);
+    }
+
+    [Fact]
+    public void AgentLogsInWithTheCodeSent()
+    {
+      string agent = Db.NewAgent();
+      VELNELINService service = new VELNELINService();
+      Assert.Contains(service.GenerateOTP(agent), new[] { "OTP Sent!", "Success" });
+      Assert.Equal("Success", service.VerifyOTP(agent, LatestCode(agent)));
+    }
+
+    [Fact]
+    public void AgentLoginRefusesWrongUnknownSupersededAndExpiredCodes()
+    {
+      string agent = Db.NewAgent();
+      VELNELINService service = new VELNELINService();
+      service.GenerateOTP(agent);
+      string first = LatestCode(agent);
+      Assert.Equal("Failed", service.VerifyOTP(agent, first == "11111" ? "22222" : "11111"));
+
+      string stranger = Db.NewMobile();
+      Assert.Equal("Failed", service.GenerateOTP(stranger));
+      Assert.Equal("Failed", service.VerifyOTP(stranger, first));
+
+      service.GenerateOTP(agent);
+      string second = LatestCode(agent);
+      if (second != first)
+      {
+        Assert.Equal("Failed", service.VerifyOTP(agent, first));
+      }
+      Assert.Equal("Success", service.VerifyOTP(agent, second));
+
+      Db.Scalar("UPDATE tblOTP SET OTPGenerateTime = OTPGenerateTime - INTERVAL 16 MINUTE WHERE MobileNumber = @p0", agent);
+      Assert.Equal("Failed", new VELNELINService().VerifyOTP(agent, second));
+    }
+
+    [Fact]
+    public void AccountHolderLogsInWithTheCodeSentAndStrangersCannot()
+    {
+      string mobile = Db.NewMobile();
+      Db.NewAccount(Db.NewAgent(), "DDS", "Login Holder", mobile);
+      VELNELINService service = new VELNELINService();
+      Assert.Contains(service.GenerateOTPForAccountHolder(mobile), new[] { "OTP Sent!", "Success" });
+      string code = LatestCode(mobile);
+      Assert.Equal("Failed", service.VerifyOTPForAccountHolder(mobile, code == "11111" ? "22222" : "11111"));
+      Assert.Equal("Success", service.VerifyOTPForAccountHolder(mobile, code));
+
+      string stranger = Db.NewMobile();
+      Assert.Equal("Failed", service.GenerateOTPForAccountHolder(stranger));
+      Assert.Equal("Failed", service.VerifyOTPForAccountHolder(stranger, code));
+    }
+  }
+}
