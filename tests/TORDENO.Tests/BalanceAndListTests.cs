@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using System.Net.Http;
 using System.ServiceModel.Web;
 using System.Text;
@@ -9,7 +10,7 @@ namespace TORDENO.Tests
   public class BalanceAndListTests
   {
     [Fact]
-    public void TestEchoesOverHttpThroughTheStartedHost()
+    public async Task TestEchoesOverHttpThroughTheStartedHost()
     {
       WebServiceHost host = Program.StartHost("http://localhost:8089/VELNELINService.svc");
       try
@@ -17,7 +18,8 @@ namespace TORDENO.Tests
         using (HttpClient client = new HttpClient())
         {
           StringContent body = new StringContent("{\"parValue\":\"hello\"}", Encoding.UTF8, "application/json");
-          string reply = client.PostAsync("http://localhost:8089/VELNELINService.svc/Test", body).Result.Content.ReadAsStringAsync().Result;
+          HttpResponseMessage response = await client.PostAsync("http://localhost:8089/VELNELINService.svc/Test", body);
+          string reply = await response.Content.ReadAsStringAsync();
           Assert.Equal("\"hello\"", reply);
         }
       }

@@ -1,3 +1,7 @@
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Net;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace TORDENO.Tests
@@ -9,13 +13,37 @@ namespace TORDENO.Tests
       return (string)Db.Scalar("SELECT OTPCode FROM tblOTP WHERE MobileNumber = @p0 ORDER BY OTPID DESC LIMIT 1", mobile);
     }
 
+    static async Task<NameValueCollection> AnswerOneSms(HttpListener gateway)
+    {
+      HttpListenerContext context = await gateway.GetContextAsync();
+      context.Response.Close();
+      return context.Request.QueryString;
+    }
+
     [Fact]
-    public void AgentLogsInWithTheCodeSent()
+    public async Task AgentLogsInWithTheCodeSentBySms()
     {
       string agent = Db.NewAgent();
-      VELNELINService service = new VELNELINService();
-      Assert.Contains(service.GenerateOTP(agent), new[] { "OTP Sent!", "Success" });
-      Assert.Equal("Success", service.VerifyOTP(agent, LatestCode(agent)));
+      HttpListener gateway = new HttpListener();
+      gateway.Prefixes.Add(ConfigurationManager.AppSettings["SMSGatewayUrl"] + "/");
+      gateway.Start();
+      try
+      {
+        Task<NameValueCollection> sms = AnswerOneSms(gateway);
+        VELNELINService service = new VELNELINService();
+        Assert.Contains(service.GenerateOTP(agent), new[] { "OTP Sent!", "Success" });
+        string code = LatestCode(agent);
+        await Task.WhenAny(sms, Task.Delay(5000));
+        Assert.True(sms.IsCompleted, "no SMS reached the gateway");
+        NameValueCollection query = await sms;
+        Assert.Equal(agent, query["number"]);
+        Assert.Equal("OTP to login to Sunrise Savings is " + code, query["text"]);
+        Assert.Equal("Success", service.VerifyOTP(agent, code));
+      }
+      finally
+      {
+        gateway.Close();
+      }
     }
 
     [Fact]

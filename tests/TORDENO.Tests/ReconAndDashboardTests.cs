@@ -7,16 +7,16 @@ namespace TORDENO.Tests
   public class ReconAndDashboardTests
   {
     // Today: 100 deposited on a DDS account, 50 on a Loan account, 30 withdrawn from the DDS account;
-    // yesterday's deposit and an invisible one count in no day's figures.
-    static string AgentWithTodaysTransactions()
+    // last month's deposit and an invisible one count in no day's figures.
+    static string AgentWithTransactions(string name)
     {
-      string agent = Db.NewAgent("Recon Agent");
+      string agent = Db.NewAgent(name);
       string dds = Db.NewAccount(agent, "DDS");
       string loan = Db.NewAccount(agent, "Loan");
       Db.AddTransaction(dds, agent, 100, "Deposite", Db.Today);
       Db.AddTransaction(loan, agent, 50, "Deposite", Db.Today);
       Db.AddTransaction(dds, agent, 30, "Withdraw", Db.Today);
-      Db.AddTransaction(dds, agent, 500, "Deposite", Db.Today.AddDays(-1));
+      Db.AddTransaction(dds, agent, 400, "Deposite", new DateTime(Db.Today.Year, Db.Today.Month, 1).AddDays(-1));
       Db.AddTransaction(dds, agent, 700, "Deposite", Db.Today, invisible: true);
       return agent;
     }
@@ -24,7 +24,7 @@ namespace TORDENO.Tests
     [Fact]
     public void DoReconTotalsTheAgentsDayAndARerunReplacesIt()
     {
-      string agent = AgentWithTodaysTransactions();
+      string agent = AgentWithTransactions("Recon Agent");
       VELNELINService service = new VELNELINService();
       service.DoRecon(agent);
       var recon = service.DoRecon(agent);
@@ -36,7 +36,7 @@ namespace TORDENO.Tests
     [Fact]
     public void ViewReconByAgentListsTheLastFifteenDaysNewestFirst()
     {
-      string agent = AgentWithTodaysTransactions();
+      string agent = AgentWithTransactions("Recon Agent");
       foreach (int days in new[] { -3, -20 })
       {
         Db.Scalar("INSERT INTO tblRecon (TotalDep, TotalWith, Balance, Handledby, BalanceDate) VALUES ('9', '0', '9', @p0, @p1)", agent, Db.Today.AddDays(days));
@@ -51,7 +51,7 @@ namespace TORDENO.Tests
     [Fact]
     public void DoReconByAgentSplitsTheDayByAccountTypeAndARerunReplacesIt()
     {
-      string agent = AgentWithTodaysTransactions();
+      string agent = AgentWithTransactions("Recon Agent");
       VELNELINService service = new VELNELINService();
       service.DoReconByAgent(agent);
       var recon = service.DoReconByAgent(agent);
@@ -65,25 +65,12 @@ namespace TORDENO.Tests
       return Convert.ToInt32(list.Single(m => m.AccountType == type).Collection);
     }
 
-    // This month: 100 deposited on a DDS account, 50 on a Loan account, 30 withdrawn; 400 deposited last month.
-    static string AgentWithThisMonthsDeposits()
-    {
-      string agent = Db.NewAgent("Dashboard Agent");
-      string dds = Db.NewAccount(agent, "DDS");
-      string loan = Db.NewAccount(agent, "Loan");
-      Db.AddTransaction(dds, agent, 100, "Deposite", Db.Today);
-      Db.AddTransaction(loan, agent, 50, "Deposite", Db.Today);
-      Db.AddTransaction(dds, agent, 30, "Withdraw", Db.Today);
-      Db.AddTransaction(dds, agent, 400, "Deposite", new DateTime(Db.Today.Year, Db.Today.Month, 1).AddDays(-1));
-      return agent;
-    }
-
     [Fact]
     public void MonthDashboardCountsEveryAgentsDepositsOfThisMonthOnly()
     {
       VELNELINService service = new VELNELINService();
       var before = service.GetCalenderMonthDepositeByAccountType();
-      AgentWithThisMonthsDeposits();
+      AgentWithTransactions("Dashboard Agent");
       var after = service.GetCalenderMonthDepositeByAccountType();
       Assert.Equal(100, Collection(after, "DDS") - Collection(before, "DDS"));
       Assert.Equal(50, Collection(after, "Loan") - Collection(before, "Loan"));
@@ -92,14 +79,14 @@ namespace TORDENO.Tests
     [Fact]
     public void MonthDashboardForAgentCountsThatAgentsDepositsOnly()
     {
-      var forAgent = new VELNELINService().GetCalenderMonthDepositeByAccountTypeForAgent(AgentWithThisMonthsDeposits());
+      var forAgent = new VELNELINService().GetCalenderMonthDepositeByAccountTypeForAgent(AgentWithTransactions("Dashboard Agent"));
       Assert.Equal(new[] { 100, 50, 0, 0 }, new[] { "DDS", "Loan", "Temp", "LoanMonthly" }.Select(t => Collection(forAgent, t)));
     }
 
     [Fact]
     public void MonthDashboardByAgentGivesEachAgentsTotalsWithName()
     {
-      string agent = AgentWithThisMonthsDeposits();
+      string agent = AgentWithTransactions("Dashboard Agent");
       var byAgent = new VELNELINService().GetCalenderMonthDepositeByAccountTypeByAgentWise().Where(m => m.AgentMobileNumber == agent).OrderBy(m => m.AccountType).ToList();
       Assert.Equal(new[] { "DDS:100", "Loan:50" }, byAgent.Select(m => m.AccountType + ":" + m.Collection));
       Assert.All(byAgent, m => Assert.Equal("Dashboard Agent", m.AgentName));
