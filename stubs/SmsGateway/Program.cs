@@ -8,13 +8,12 @@ namespace SmsGateway
 {
   public class Program
   {
-    public static void Main(string[] args)
+    public static void Main()
     {
-      string url = args.Length > 0 ? args[0] : "http://localhost:9090";
       HttpListener listener = new HttpListener();
-      listener.Prefixes.Add(url.TrimEnd('/') + "/");
+      listener.Prefixes.Add("http://localhost:9090/");
       listener.Start();
-      Console.WriteLine("SMS gateway stand-in listening on " + url);
+      Console.WriteLine("SMS gateway stand-in listening on http://localhost:9090");
       while (true)
       {
         HttpListenerContext context = listener.GetContext();

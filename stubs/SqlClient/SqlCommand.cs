@@ -53,7 +53,7 @@ namespace System.Data.SqlClient
       return inner;
     }
 
-    internal static string ToMariaDb(string sql)
+    private static string ToMariaDb(string sql)
     {
       sql = sql.Replace("[dbo].", "");
       sql = Regex.Replace(sql, @"\[([^\]]+)\]", "`$1`");
@@ -77,7 +77,7 @@ namespace System.Data.SqlClient
           else if (c == ')' && depth-- == 0) break;
         }
         string type = sql.Substring(start + 8, comma - start - 8).Trim();
-        if (type == "Int" || type == "BigInt") type = "SIGNED";
+        if (type == "Int") type = "SIGNED";
         string expr = sql.Substring(comma + 1, end - comma - 1).Trim();
         sql = sql.Substring(0, start) + "CAST(" + expr + " AS " + type + ")" + sql.Substring(end + 1);
       }
