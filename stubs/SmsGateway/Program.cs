@@ -1,5 +1,5 @@
 // Stand-in for the SMS gateway, an outside HTTP service that can't be reached from here.
-// It listens at the service's SMSGatewayUrl, prints each message it gets and answers 200.
+// It listens at http://localhost:9090, the service's SMSGatewayUrl, prints each message it gets and answers 200.
 using System;
 using System.Net;
 using System.Text;
