@@ -1,4 +1,7 @@
 using System.Linq;
+using System.Net.Http;
+using System.ServiceModel.Web;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace TORDENO.Tests
@@ -59,6 +62,28 @@ namespace TORDENO.Tests
       Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM tblTransaction WHERE AccountNumber = @p0 AND TransactionType = 'Income' AND TransactionAmount = 500", account));
       Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM tblAccountHolder WHERE AccountNumber = @p0 AND IsLoanDisbursed = 1 AND DisbrusementOfficeComment = 'sanctioned // paid out'", account));
       Assert.Empty(new VELNELINService().GetLoanApprovedList(agent));
+    }
+
+    [Fact]
+    public async Task StartedHostDisbursesALoanApprovedAfterItWasLoaded()
+    {
+      string agent = Db.NewAgent();
+      string account = Db.NewAccount(agent, "Loan", "Stale Holder");
+      WebServiceHost host = Program.StartHost("http://localhost:8089/VELNELINService.svc");
+      try
+      {
+        using (HttpClient client = new HttpClient())
+        {
+          Assert.Contains(account, await client.GetStringAsync("http://localhost:8089/VELNELINService.svc/SearchAccountHolder/Stale/0/" + agent));
+          Db.Scalar("UPDATE tblAccountHolder SET IsLoanApproved = 1, LoanAmount = '5000', InterestAmount = '500', DisburseAmount = '4500' WHERE AccountNumber = @p0", account);
+          Assert.Contains("\"Success\"", await client.GetStringAsync("http://localhost:8089/VELNELINService.svc/DisburseLoan/" + account + "/" + agent + "/ok"));
+        }
+      }
+      finally
+      {
+        host.Close();
+      }
+      Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM tblAccountHolder WHERE AccountNumber = @p0 AND IsLoanDisbursed = 1", account));
     }
 
     [Fact]
