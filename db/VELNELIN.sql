@@ -19,7 +19,8 @@ CREATE TABLE tblOTP (
   EmployeeID VARCHAR(200),
   MobileNumber VARCHAR(200),
   OTPCode VARCHAR(200),
-  OTPGenerateTime DATETIME
+  OTPGenerateTime DATETIME,
+  Attempts INT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE tblOTPHistory (

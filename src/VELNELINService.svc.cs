@@ -75,7 +75,8 @@ namespace TORDENO
     {
       String returnvalue = "Failed";
       var data = dc.tblOTPs.OrderByDescending(obj => obj.OTPID).Where(obj => obj.MobileNumber == MobileNumber).Take(1).Where(obj => obj.OTPCode == OTP).SingleOrDefault();
-      if (data !=null)
+      var latest = dc.tblOTPs.OrderByDescending(obj => obj.OTPID).Where(obj => obj.MobileNumber == MobileNumber).Take(1).SingleOrDefault();
+      if (data !=null && data.Attempts < 3)
       {
         DateTime t1 = Convert.ToDateTime(data.OTPGenerateTime).AddMinutes(15);
         DateTime t2 = DateTime.UtcNow.AddMinutes(330);
@@ -83,6 +84,11 @@ namespace TORDENO
         {
           returnvalue = "Success";
         }
+      }
+      if (latest != null)
+      {//a code may be tried three times and used once
+        latest.Attempts = returnvalue == "Success" ? 3 : latest.Attempts + 1;
+        dc.SubmitChanges();
       }
       return returnvalue;
     }
@@ -190,24 +196,26 @@ namespace TORDENO
       DateTime startDate = new DateTime(dtMonthStart.Year, dtMonthStart.Month, 1);
       DateTime endDate = startDate.AddMonths(1).AddDays(-1);
       IList<DailyAccountHolderlist> lst = new List<DailyAccountHolderlist>();
-      SqlConnection cn = new SqlConnection(str);
-      cn.Open();
-      SqlCommand objCommand = new SqlCommand("spGetDailyAccountHolderListByAgentWise", cn);
-      objCommand.Parameters.AddWithValue("@handledby", HandledBy);
-      objCommand.Parameters.AddWithValue("@dt", DateTime.UtcNow.AddMinutes(330).Date);
-      objCommand.CommandType = System.Data.CommandType.StoredProcedure;
-      SqlDataReader dr = objCommand.ExecuteReader();
-      while (dr.Read())
+      using (SqlConnection cn = new SqlConnection(str))
       {
-        lst.Add(new
-          DailyAccountHolderlist
+        cn.Open();
+        SqlCommand objCommand = new SqlCommand("spGetDailyAccountHolderListByAgentWise", cn);
+        objCommand.Parameters.AddWithValue("@handledby", HandledBy);
+        objCommand.Parameters.AddWithValue("@dt", DateTime.UtcNow.AddMinutes(330).Date);
+        objCommand.CommandType = System.Data.CommandType.StoredProcedure;
+        SqlDataReader dr = objCommand.ExecuteReader();
+        while (dr.Read())
         {
-          AccountNumber = dr["AccountNumber"].ToString(),
-          Name = dr["Name"].ToString(),
-          AccountType = dr["AccountType"].ToString()
-        });
+          lst.Add(new
+            DailyAccountHolderlist
+          {
+            AccountNumber = dr["AccountNumber"].ToString(),
+            Name = dr["Name"].ToString(),
+            AccountType = dr["AccountType"].ToString()
+          });
+        }
+        cn.Close();
       }
-      cn.Close();
       return lst;
     }//GetDailyAccountHolderListAgentWise
 
@@ -221,7 +229,7 @@ namespace TORDENO
       String returnvalue = "Failed";
       string newTransactionType = string.Empty;
       var accntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).SingleOrDefault();
-      if (!accntData.IsAccountClose)
+      if (accntData != null && !accntData.IsAccountClose)
       {
         var deposite = dc.tblTransactions.Where(obj => obj.AccountNumber == AccNo && obj.TransactionType == "Deposite" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum();
         var totdeposite = Convert.ToInt32(deposite);
@@ -298,6 +306,10 @@ namespace TORDENO
       String returnvalue = "Failed";
       string newTransactionType = string.Empty;
       var accntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).SingleOrDefault();
+      if (accntData == null)
+      {
+        return returnvalue;
+      }
       var deposite = dc.tblTransactions.Where(obj => obj.AccountNumber == AccNo && obj.TransactionType == "Deposite" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum();
       var totdeposite = Convert.ToInt32(deposite);
       var withdraw = dc.tblTransactions.Where(obj => obj.AccountNumber == AccNo && obj.TransactionType == "Withdraw" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum();
@@ -341,7 +353,7 @@ namespace TORDENO
         withdrawPermission = true;
       }
       if (!withdrawPermission) {
-        var data = dc.tblTransactions.Where(obj => obj.AccountNumber == AccNo && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate) == DateTime.UtcNow.AddMinutes(330).Date && obj.TransactionType == TType).
+        var data = dc.tblTransactions.Where(obj => obj.AccountNumber == AccNo && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate) == DateTime.UtcNow.AddMinutes(330).Date && obj.TransactionType == newTransactionType).
           Take(1).SingleOrDefault();
         int res = 0;
         if (parTransaction == "D")
@@ -627,13 +639,17 @@ namespace TORDENO
       request.Credentials = CredentialCache.DefaultCredentials;
       try
       {
-        HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-        Stream receiveStream = response.GetResponseStream();
-        StreamReader readStream = new StreamReader(receiveStream, Encoding.UTF8);
-        String sResponse = readStream.ReadToEnd();
-        response.Close();
-        readStream.Close();
-        return sResponse;
+        using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+        {
+          Stream receiveStream = response.GetResponseStream();
+          using (StreamReader readStream = new StreamReader(receiveStream, Encoding.UTF8))
+          {
+            String sResponse = readStream.ReadToEnd();
+            response.Close();
+            readStream.Close();
+            return sResponse;
+          }
+        }
       }
       catch (Exception ex)
       {
@@ -679,27 +695,29 @@ namespace TORDENO
       var dtMonthStart = DateTime.UtcNow.AddMinutes(330);
       DateTime startDate = new DateTime(dtMonthStart.Year, dtMonthStart.Month, 1);
       DateTime endDate = startDate.AddMonths(1).AddDays(-1);
-      SqlConnection cn = new SqlConnection(str);
-      SqlCommand objCommand = new SqlCommand("spGetCalenderMonthDepositeByAccountTypeByAgentWise", cn);
-      objCommand.CommandType = System.Data.CommandType.StoredProcedure;
-      objCommand.Parameters.AddWithValue("@strtdate", startDate);
-      objCommand.Parameters.AddWithValue("@enddate", endDate);
-      cn.Open();
-      SqlDataReader objDr = objCommand.ExecuteReader();
-      while (objDr.Read())
+      using (SqlConnection cn = new SqlConnection(str))
       {
-        lst.Add(new
-          MonthlyBalanceDataContract
+        SqlCommand objCommand = new SqlCommand("spGetCalenderMonthDepositeByAccountTypeByAgentWise", cn);
+        objCommand.CommandType = System.Data.CommandType.StoredProcedure;
+        objCommand.Parameters.AddWithValue("@strtdate", startDate);
+        objCommand.Parameters.AddWithValue("@enddate", endDate);
+        cn.Open();
+        SqlDataReader objDr = objCommand.ExecuteReader();
+        while (objDr.Read())
         {
-          AccountType = objDr["AccountType"].ToString(),
-          Collection = objDr["TotalDeposite"].ToString(),
-          AgentMobileNumber = objDr["AgentMobileNumber"].ToString(),
-          AgentName = objDr["AgentName"].ToString()
-        }
-         );
+          lst.Add(new
+            MonthlyBalanceDataContract
+          {
+            AccountType = objDr["AccountType"].ToString(),
+            Collection = objDr["TotalDeposite"].ToString(),
+            AgentMobileNumber = objDr["AgentMobileNumber"].ToString(),
+            AgentName = objDr["AgentName"].ToString()
+          }
+           );
 
+        }
+        cn.Close();
       }
-      cn.Close();
       return lst;
     }
     public IList<MonthlyBalanceDataContract> GetCalenderMonthDepositeByAccountTypeForAgent(String MobileNumber)
@@ -729,84 +747,86 @@ namespace TORDENO
       DateTime previousmonthstartDate = new DateTime(previousmonthstartDateTmp.Year, previousmonthstartDateTmp.Month, 1);
       DateTime previousmonthendDate = previousmonthstartDate.AddMonths(1).AddDays(-1);
       IList<DailyAccountHolderlist> lst = new List<DailyAccountHolderlist>();
-      SqlConnection cn = new SqlConnection(str);
-      cn.Open();
-      SqlCommand objCommand = new SqlCommand("spSearchAccountForAgent", cn);
-      objCommand.Parameters.AddWithValue("@handledby", Handledby);
-      if (Name != "" && Name != null)
+      using (SqlConnection cn = new SqlConnection(str))
       {
-        objCommand.Parameters.AddWithValue("@accountName", Name);
-      }
-      else
-      {
-        objCommand.Parameters.AddWithValue("@accountName", System.DBNull.Value);
-      }
-      if (MobileNumber != "" && MobileNumber != null)
-      {
-        objCommand.Parameters.AddWithValue("@accountMobileNumber", MobileNumber);
-      }
-      else
-      {
-        objCommand.Parameters.AddWithValue("@accountMobileNumber", System.DBNull.Value);
-      }
-      if (AccountNumber != "" && AccountNumber != null)
-      {
-        objCommand.Parameters.AddWithValue("@accno", AccountNumber);
-      }
-      else
-      {
-        objCommand.Parameters.AddWithValue("@accno", System.DBNull.Value);
-      }
-      objCommand.CommandType = System.Data.CommandType.StoredProcedure;
-      SqlDataReader dr = objCommand.ExecuteReader();
-      while (dr.Read())
-      {
-        int previoustotalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int previoustotalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int previousTotalBalance = 0;
-        if (previoustotalDeposite == 0)
+        cn.Open();
+        SqlCommand objCommand = new SqlCommand("spSearchAccountForAgent", cn);
+        objCommand.Parameters.AddWithValue("@handledby", Handledby);
+        if (Name != "" && Name != null)
         {
-          previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          objCommand.Parameters.AddWithValue("@accountName", Name);
         }
         else
         {
-          previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          objCommand.Parameters.AddWithValue("@accountName", System.DBNull.Value);
         }
-        int totalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int totalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int CurrentTotalBalance = 0;
-        if (totalDeposite == 0)
+        if (MobileNumber != "" && MobileNumber != null)
         {
-          CurrentTotalBalance = totalDeposite - totalWithdraw;
+          objCommand.Parameters.AddWithValue("@accountMobileNumber", MobileNumber);
         }
         else
         {
+          objCommand.Parameters.AddWithValue("@accountMobileNumber", System.DBNull.Value);
+        }
+        if (AccountNumber != "" && AccountNumber != null)
+        {
+          objCommand.Parameters.AddWithValue("@accno", AccountNumber);
+        }
+        else
+        {
+          objCommand.Parameters.AddWithValue("@accno", System.DBNull.Value);
+        }
+        objCommand.CommandType = System.Data.CommandType.StoredProcedure;
+        SqlDataReader dr = objCommand.ExecuteReader();
+        while (dr.Read())
+        {
+          int previoustotalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int previoustotalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int previousTotalBalance = 0;
+          if (previoustotalDeposite == 0)
+          {
+            previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          }
+          else
+          {
+            previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          }
+          int totalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int totalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int CurrentTotalBalance = 0;
+          if (totalDeposite == 0)
+          {
+            CurrentTotalBalance = totalDeposite - totalWithdraw;
+          }
+          else
+          {
 
-          CurrentTotalBalance = totalDeposite - totalWithdraw;
+            CurrentTotalBalance = totalDeposite - totalWithdraw;
+          }
+          int totalDepositeTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
+          int totalWithdrawTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
+          int CurrentTotalBalanceTotal = 0;
+          if (totalDepositeTotal == 0)
+          {
+            CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
+          }
+          else
+          {
+            CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
+          }
+          lst.Add(new
+            DailyAccountHolderlist
+          {
+            AccountNumber = dr["AccountNumber"].ToString(),
+            Name = dr["AccountHolderName"].ToString(),
+            Balance = CurrentTotalBalanceTotal.ToString(),
+            CurrentMonthBalance = CurrentTotalBalance.ToString(),
+            PreviouMonthBalance = previousTotalBalance.ToString(),
+            AccountType = dr["AccountType"].ToString()
+          });
         }
-        int totalDepositeTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
-        int totalWithdrawTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
-        int CurrentTotalBalanceTotal = 0;
-        if (totalDepositeTotal == 0)
-        {
-          CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
-        }
-        else
-        {
-          CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
-        }
-        lst.Add(new
-          DailyAccountHolderlist
-        {
-          AccountNumber = dr["AccountNumber"].ToString(),
-          Name = dr["AccountHolderName"].ToString(),
-          Balance = CurrentTotalBalanceTotal.ToString(),
-          CurrentMonthBalance = CurrentTotalBalance.ToString(),
-          PreviouMonthBalance = previousTotalBalance.ToString(),
-          AccountType = dr["AccountType"].ToString()
-        });
+        cn.Close();
       }
-      cn.Close();
       return lst;
     }
     public IList<ReconDataContract> ViewReconByAgent(String Handledby)
@@ -839,80 +859,82 @@ namespace TORDENO
       DateTime previousmonthstartDate = new DateTime(previousmonthstartDateTmp.Year, previousmonthstartDateTmp.Month, 1);
       DateTime previousmonthendDate = previousmonthstartDate.AddMonths(1).AddDays(-1);
       IList<DailyAccountHolderlist> lst = new List<DailyAccountHolderlist>();
-      SqlConnection cn = new SqlConnection(str);
-      cn.Open();
-      SqlCommand objCommand = new SqlCommand("spSearchAccountForAgent", cn);
-      objCommand.Parameters.AddWithValue("@handledby", Handledby);
-      if (SearchBy == "Name")
+      using (SqlConnection cn = new SqlConnection(str))
       {
-        objCommand.Parameters.AddWithValue("@accountName", Value);
-        objCommand.Parameters.AddWithValue("@accno", System.DBNull.Value);
-
-      }
-      else if (SearchBy == "AccNumber")
-      {
-        objCommand.Parameters.AddWithValue("@accountName", System.DBNull.Value);
-        objCommand.Parameters.AddWithValue("@accno", Value);
-      }
-      else
-      {
-        objCommand.Parameters.AddWithValue("@accno", System.DBNull.Value);
-        objCommand.Parameters.AddWithValue("@accountName", System.DBNull.Value);
-      }
-
-
-
-      objCommand.Parameters.AddWithValue("@accountMobileNumber", System.DBNull.Value);
-      objCommand.CommandType = System.Data.CommandType.StoredProcedure;
-      SqlDataReader dr = objCommand.ExecuteReader();
-      while (dr.Read())
-      {
-        int previoustotalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int previoustotalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int previousTotalBalance = 0;
-        if (previoustotalDeposite == 0)
+        cn.Open();
+        SqlCommand objCommand = new SqlCommand("spSearchAccountForAgent", cn);
+        objCommand.Parameters.AddWithValue("@handledby", Handledby);
+        if (SearchBy == "Name")
         {
-          previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          objCommand.Parameters.AddWithValue("@accountName", Value);
+          objCommand.Parameters.AddWithValue("@accno", System.DBNull.Value);
+
+        }
+        else if (SearchBy == "AccNumber")
+        {
+          objCommand.Parameters.AddWithValue("@accountName", System.DBNull.Value);
+          objCommand.Parameters.AddWithValue("@accno", Value);
         }
         else
         {
-          previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          objCommand.Parameters.AddWithValue("@accno", System.DBNull.Value);
+          objCommand.Parameters.AddWithValue("@accountName", System.DBNull.Value);
         }
-        int totalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int totalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
-        int CurrentTotalBalance = 0;
-        if (totalDeposite == 0)
-        {
-          CurrentTotalBalance = totalDeposite - totalWithdraw;
-        }
-        else
-        {
-          CurrentTotalBalance = totalDeposite - totalWithdraw;
-        }
-        int totalDepositeTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
-        int totalWithdrawTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
-        int CurrentTotalBalanceTotal = 0;
-        if (totalDepositeTotal == 0)
-        {
-          CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
-        }
-        else
-        {
 
-          CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
-        }
-        lst.Add(new
-          DailyAccountHolderlist
+
+
+        objCommand.Parameters.AddWithValue("@accountMobileNumber", System.DBNull.Value);
+        objCommand.CommandType = System.Data.CommandType.StoredProcedure;
+        SqlDataReader dr = objCommand.ExecuteReader();
+        while (dr.Read())
         {
-          AccountNumber = dr["AccountNumber"].ToString(),
-          Name = dr["AccountHolderName"].ToString(),
-          Balance = CurrentTotalBalanceTotal.ToString(),
-          CurrentMonthBalance = CurrentTotalBalance.ToString(),
-          PreviouMonthBalance = previousTotalBalance.ToString(),
-          AccountType = dr["AccountType"].ToString()
-        });
+          int previoustotalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int previoustotalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(previousmonthstartDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(previousmonthendDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int previousTotalBalance = 0;
+          if (previoustotalDeposite == 0)
+          {
+            previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          }
+          else
+          {
+            previousTotalBalance = previoustotalDeposite - previoustotalWithdraw;
+          }
+          int totalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int totalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate).Date >= Convert.ToDateTime(startDate).Date && Convert.ToDateTime(obj.TransactionDate).Date <= Convert.ToDateTime(endDate).Date).Select(obj => obj.TransactionAmount).Sum());
+          int CurrentTotalBalance = 0;
+          if (totalDeposite == 0)
+          {
+            CurrentTotalBalance = totalDeposite - totalWithdraw;
+          }
+          else
+          {
+            CurrentTotalBalance = totalDeposite - totalWithdraw;
+          }
+          int totalDepositeTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Deposite" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
+          int totalWithdrawTotal = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == dr["AccountNumber"].ToString() && obj.TransactionType == "Withdraw" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
+          int CurrentTotalBalanceTotal = 0;
+          if (totalDepositeTotal == 0)
+          {
+            CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
+          }
+          else
+          {
+
+            CurrentTotalBalanceTotal = totalDepositeTotal - totalWithdrawTotal;
+          }
+          lst.Add(new
+            DailyAccountHolderlist
+          {
+            AccountNumber = dr["AccountNumber"].ToString(),
+            Name = dr["AccountHolderName"].ToString(),
+            Balance = CurrentTotalBalanceTotal.ToString(),
+            CurrentMonthBalance = CurrentTotalBalance.ToString(),
+            PreviouMonthBalance = previousTotalBalance.ToString(),
+            AccountType = dr["AccountType"].ToString()
+          });
+        }
+        cn.Close();
       }
-      cn.Close();
       return lst;
     }
     public String Test(String parValue)
@@ -933,6 +955,10 @@ namespace TORDENO
       withdrawacc = Convert.ToInt32(dc.vwTransactionDetails.Where(obj => obj.AccountNumber == AccNo && obj.TransactionType == "Withdraw").Select(obj => obj.TransactionAmount).Sum());
       Commission = Convert.ToInt32(dc.vwTransactionDetails.Where(obj => obj.AccountNumber == AccNo && obj.TransactionType == "Income").Select(obj => obj.TransactionAmount).Sum());
       var data = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo) && obj.Handledby == Handledby).SingleOrDefault();
+      if (data == null)
+      {
+        return returnValue;
+      }
       if (data.AccountType == "LoanMonthly" || data.AccountType == "Temp")
       {
         data.AccountCloseRequest = true;
@@ -992,7 +1018,7 @@ namespace TORDENO
       var data = dc.vwAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo) && obj.Handledby == Handledby).SingleOrDefault();
       if (data != null)
       {//1st Phase disbushrement withdaw phase
-        if (data.IsLoanApproved)
+        if (data.IsLoanApproved && !data.IsLoanDisbursed)
         {
           int res = 0;
           SqlConnection cn = new SqlConnection(str);
@@ -1141,7 +1167,8 @@ namespace TORDENO
     {
       String returnvalue = "Failed";
       var data = dc.tblOTPs.OrderByDescending(obj => obj.OTPID).Where(obj => obj.MobileNumber == MobileNumber).Take(1).Where(obj => obj.OTPCode == OTP).SingleOrDefault();
-      if (data != null)
+      var latest = dc.tblOTPs.OrderByDescending(obj => obj.OTPID).Where(obj => obj.MobileNumber == MobileNumber).Take(1).SingleOrDefault();
+      if (data != null && data.Attempts < 3)
       {
         DateTime t1 = Convert.ToDateTime(data.OTPGenerateTime).AddMinutes(15);
         DateTime t2 = DateTime.UtcNow.AddMinutes(330);
@@ -1149,6 +1176,11 @@ namespace TORDENO
         {
           returnvalue = "Success";
         }
+      }
+      if (latest != null)
+      {//a code may be tried three times and used once
+        latest.Attempts = returnvalue == "Success" ? 3 : latest.Attempts + 1;
+        dc.SubmitChanges();
       }
       return returnvalue;
     }

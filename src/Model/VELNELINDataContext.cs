@@ -160,7 +160,7 @@ namespace TORDENO.Model
 	}
 	
 	/// <summary>
-	/// The current one-time password of a mobile number.
+	/// The current one-time password of a mobile number and how often it has been tried.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.tblOTP")]
 	public class tblOTP
@@ -173,6 +173,8 @@ namespace TORDENO.Model
 		private string _OTPCode;
 		
 		private System.Nullable<System.DateTime> _OTPGenerateTime;
+		
+		private int _Attempts;
 		
 		public tblOTP()
 		{
@@ -238,6 +240,22 @@ namespace TORDENO.Model
 				if ((this._OTPGenerateTime != value))
 				{
 					this._OTPGenerateTime = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Attempts", DbType="Int NOT NULL")]
+		public int Attempts
+		{
+			get
+			{
+				return this._Attempts;
+			}
+			set
+			{
+				if ((this._Attempts != value))
+				{
+					this._Attempts = value;
 				}
 			}
 		}

@@ -714,7 +714,7 @@ namespace TORDENO.Model
             }
         }
         
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        // Not a DataMember: the stored password is never sent to a client.
         public string Password
         {
             get

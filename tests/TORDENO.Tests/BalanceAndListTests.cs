@@ -59,11 +59,29 @@ namespace TORDENO.Tests
     }
 
     [Fact]
-    public void AccountHolderListListsTheHolders()
+    public async Task AccountHolderListAndSearchSendTheHoldersWithoutTheirPasswords()
     {
-      string account = Db.NewAccount(Db.NewAgent(), "DDS", "Listed Holder");
-      var holder = new VELNELINService().GetAccountHolderList().Single(h => h.AccountNumber == account);
-      Assert.Equal("Listed Holder", holder.Name);
+      string agent = Db.NewAgent();
+      string account = Db.NewAccount(agent, "DDS", "Listed Holder");
+      Db.Scalar("UPDATE tblAccountHolder SET Password = 'Hidden-Pass' WHERE AccountNumber = @p0", account);
+      WebServiceHost host = Program.StartHost("http://localhost:8089/VELNELINService.svc");
+      try
+      {
+        using (HttpClient client = new HttpClient())
+        {
+          foreach (string job in new[] { "GetAccountHolderList", "SearchAccountHolder/Listed/0/" + agent })
+          {
+            string reply = await client.GetStringAsync("http://localhost:8089/VELNELINService.svc/" + job);
+            Assert.Contains("\"AccountNumber\":\"" + account + "\"", reply);
+            Assert.Contains("Listed Holder", reply);
+            Assert.DoesNotContain("Hidden-Pass", reply);
+          }
+        }
+      }
+      finally
+      {
+        host.Close();
+      }
     }
 
     [Fact]

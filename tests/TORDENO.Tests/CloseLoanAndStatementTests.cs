@@ -46,7 +46,7 @@ namespace TORDENO.Tests
     }
 
     [Fact]
-    public void DisburseLoanRecordsTheLoanAndTakesItOffTheApprovedList()
+    public void DisburseLoanRecordsTheLoanOnceAndTakesItOffTheApprovedList()
     {
       string agent = Db.NewAgent();
       string account = Db.NewAccount(agent, "Loan", "Loan Holder");
@@ -58,6 +58,7 @@ namespace TORDENO.Tests
         new[] { approved.AccountNumber, approved.AccountName, approved.LoanAmount, approved.InterestAmount, approved.DisburseAmount });
 
       Assert.Equal("Success", service.DisburseLoan(account, agent, "paid out"));
+      Assert.Equal("Failed", new VELNELINService().DisburseLoan(account, agent, "again"));
       Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM tblTransaction WHERE AccountNumber = @p0 AND TransactionType = 'Withdraw' AND TransactionAmount = 5000 AND TransactionDate = @p1", account, Db.Today));
       Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM tblTransaction WHERE AccountNumber = @p0 AND TransactionType = 'Income' AND TransactionAmount = 500", account));
       Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM tblAccountHolder WHERE AccountNumber = @p0 AND IsLoanDisbursed = 1 AND DisbrusementOfficeComment = 'sanctioned // paid out'", account));

@@ -47,7 +47,7 @@ namespace TORDENO.Tests
     }
 
     [Fact]
-    public void AgentLoginRefusesWrongUnknownSupersededAndExpiredCodes()
+    public void AgentLoginRefusesWrongUnknownSupersededUsedOverTriedAndExpiredCodes()
     {
       string agent = Db.NewAgent();
       VELNELINService service = new VELNELINService();
@@ -66,9 +66,20 @@ namespace TORDENO.Tests
         Assert.Equal("Failed", service.VerifyOTP(agent, first));
       }
       Assert.Equal("Success", service.VerifyOTP(agent, second));
+      Assert.Equal("Failed", service.VerifyOTP(agent, second));
 
+      service.GenerateOTP(agent);
+      string third = LatestCode(agent);
+      for (int i = 0; i < 3; i++)
+      {
+        Assert.Equal("Failed", service.VerifyOTP(agent, third == "11111" ? "22222" : "11111"));
+      }
+      Assert.Equal("Failed", service.VerifyOTP(agent, third));
+
+      service.GenerateOTP(agent);
+      string fourth = LatestCode(agent);
       Db.Scalar("UPDATE tblOTP SET OTPGenerateTime = OTPGenerateTime - INTERVAL 16 MINUTE WHERE MobileNumber = @p0", agent);
-      Assert.Equal("Failed", new VELNELINService().VerifyOTP(agent, second));
+      Assert.Equal("Failed", new VELNELINService().VerifyOTP(agent, fourth));
     }
 
     [Fact]
@@ -81,6 +92,7 @@ namespace TORDENO.Tests
       string code = LatestCode(mobile);
       Assert.Equal("Failed", service.VerifyOTPForAccountHolder(mobile, code == "11111" ? "22222" : "11111"));
       Assert.Equal("Success", service.VerifyOTPForAccountHolder(mobile, code));
+      Assert.Equal("Failed", service.VerifyOTPForAccountHolder(mobile, code));
 
       string stranger = Db.NewMobile();
       Assert.Equal("Failed", service.GenerateOTPForAccountHolder(stranger));
