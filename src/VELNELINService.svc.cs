@@ -247,12 +247,12 @@ namespace TORDENO
         {
           if (TType == "Deposite")
           {
-            newBal = Convert.ToInt32(totdeposite) + Convert.ToInt32(TAmount) - Convert.ToInt32(totwithdraw);
+            newBal = totdeposite + Convert.ToInt32(TAmount) - totwithdraw;
             situation = "deposited on";
           }
           else if (TType == "Withdraw")
           {
-            newBal = Convert.ToInt32(totdeposite) - (Convert.ToInt32(totwithdraw) + Convert.ToInt32(TAmount));
+            newBal = totdeposite - (totwithdraw + Convert.ToInt32(TAmount));
             situation = "withdrawn on";
           }
         }
@@ -326,12 +326,12 @@ namespace TORDENO
       {
         if (TType == "Deposite")
         {
-          newBal = Convert.ToInt32(totdeposite) + Convert.ToInt32(TAmount) - Convert.ToInt32(totwithdraw);
+          newBal = totdeposite + Convert.ToInt32(TAmount) - totwithdraw;
           situation = "deposited on";
         }
         else if (TType == "Withdraw")
         {
-          newBal = Convert.ToInt32(totdeposite) - (Convert.ToInt32(totwithdraw) + Convert.ToInt32(TAmount));
+          newBal = totdeposite - (totwithdraw + Convert.ToInt32(TAmount));
           situation = "withdrawn on";
         }
       }
@@ -571,7 +571,7 @@ namespace TORDENO
       DailyAccountHolderlist objDailyAccountHolderlist =
       new DailyAccountHolderlist
       {
-        AccountNumber = AccountNo.ToString(),
+        AccountNumber = AccountNo,
         Name = "",
         Balance = CurrentTotalBalanceTotal.ToString(),
         CurrentMonthBalance = CurrentTotalBalance.ToString(),
