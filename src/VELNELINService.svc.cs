@@ -18,7 +18,6 @@ namespace TORDENO
     VELNELINDataContext dc = new VELNELINDataContext();
     String str = ConfigurationManager.ConnectionStrings["VELNELINConnectionString"].ConnectionString;
     String smsGatewayUrl = ConfigurationManager.AppSettings["SMSGatewayUrl"];
-    string mshr;
     #region For Agent
 
     public string GenerateOTP(string MobileNumber)
@@ -30,9 +29,7 @@ namespace TORDENO
         int num = NextSecureNumber(11111, 99999);
         string strpostdata = "OTP to login to Sunrise Savings is " + num;
         String ss = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + MobileNumber + "&text=" + strpostdata + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_OTP_TEMPLATE_ID";
-        String strResp = GetResponse(ss);
-
-        mshr = strResp;
+        GetResponse(ss);
 
         using (SqlConnection con = new SqlConnection(str))
         {
@@ -55,7 +52,7 @@ namespace TORDENO
             cmd1.Parameters.AddWithValue("@mobileNumber", MobileNumber);
             cmd1.Parameters.AddWithValue("@OTPCode", num.ToString());
             cmd1.Parameters.AddWithValue("@OTPGenerateTime", DateTime.UtcNow.AddMinutes(330));
-            int res1 = cmd1.ExecuteNonQuery();
+            cmd1.ExecuteNonQuery();
 
             SqlCommand cmd2 = new SqlCommand("spDeleteOldOTP", con);
             cmd2.CommandType = System.Data.CommandType.StoredProcedure;
@@ -114,8 +111,7 @@ namespace TORDENO
  string LoanAmount, string Disbursecomment) 
     {
       String returnvalue = "Failed";
-      int res = 0;
-      res = AddAccountHolderRecord(MobileNumber, Name, Handledby, DailyAmount, AccountType, CollectionDate, DailyFine, LoanAmount, Disbursecomment);
+      int res = AddAccountHolderRecord(MobileNumber, Name, Handledby, DailyAmount, AccountType, CollectionDate, DailyFine, LoanAmount, Disbursecomment);
       if (res >= 1)
       {
         returnvalue = "Success";
@@ -192,9 +188,6 @@ namespace TORDENO
 
     public IList<DailyAccountHolderlist> GetDailyAccountHolderListAgentWise(string HandledBy)
     {
-      DateTime dtMonthStart = DateTime.UtcNow.AddMinutes(330);
-      DateTime startDate = new DateTime(dtMonthStart.Year, dtMonthStart.Month, 1);
-      DateTime endDate = startDate.AddMonths(1).AddDays(-1);
       IList<DailyAccountHolderlist> lst = new List<DailyAccountHolderlist>();
       using (SqlConnection cn = new SqlConnection(str))
       {
@@ -225,7 +218,6 @@ namespace TORDENO
 
     public string AddTransaction(string AccNo, string HandledBy, string TAmount, string TType, string parTransaction)
     {
-      String description = string.Empty;
       String returnvalue = "Failed";
       string newTransactionType = string.Empty;
       var accntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).SingleOrDefault();
@@ -268,7 +260,6 @@ namespace TORDENO
         }
         var data = dc.tblTransactions.Where(obj => obj.AccountNumber == AccNo && obj.Invisible == false && Convert.ToDateTime(obj.TransactionDate) == DateTime.UtcNow.AddMinutes(330).Date && obj.TransactionType == newTransactionType).Take(1).SingleOrDefault();
         int res = 0;
-        int res1 = 0;
         if (data == null)
         {
           SqlConnection cn = new SqlConnection(str);
@@ -290,7 +281,7 @@ namespace TORDENO
           var AccntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).Take(1).SingleOrDefault();
           String msg = "INR " + TAmount + " " + situation + " " + DateTime.UtcNow.AddMinutes(330) + ". The Current Balance now is " + newBal + " Sunrise Savings";
           String Url = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + AccntData.MobileNumber + "&text=" + msg + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_TRANSACTION_TEMPLATE_ID";
-          String strResp = GetResponse(Url);
+          GetResponse(Url);
           returnvalue = "Success";
         }
 
@@ -302,7 +293,6 @@ namespace TORDENO
 
     public string AddTransactionV1(string AccNo, string HandledBy, string TAmount, string TType,string parTransaction)
     {
-      String description = string.Empty;
       String returnvalue = "Failed";
       string newTransactionType = string.Empty;
       var accntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).SingleOrDefault();
@@ -401,7 +391,7 @@ namespace TORDENO
           var AccntData = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).Take(1).SingleOrDefault();
           String msg = "INR " + TAmount + " " + situation + " " + DateTime.UtcNow.AddMinutes(330) + ". The Current Balance now is " + newBal + " Sunrise Savings";
           String Url = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + AccntData.MobileNumber + "&text=" + msg + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_TRANSACTION_TEMPLATE_ID";
-          String strResp = GetResponse(Url);
+          GetResponse(Url);
           returnvalue = "Success";
         }
       }
@@ -589,11 +579,9 @@ namespace TORDENO
     }
     public String GetCurrentBalanceByAccountHolder(String AccountNumber)
     {
-      String returnvalue = string.Empty;
       int totalDeposite = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == AccountNumber && obj.TransactionType == "Deposite" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
       int totalWithdraw = Convert.ToInt32(dc.tblTransactions.Where(obj => obj.AccountNumber == AccountNumber && obj.TransactionType == "Withdraw" && obj.Invisible == false).Select(obj => obj.TransactionAmount).Sum());
-      returnvalue = (totalDeposite - totalWithdraw).ToString();
-      return returnvalue;
+      return (totalDeposite - totalWithdraw).ToString();
     }
     public ReconDataContract DoRecon(String Handledby)
     {
@@ -621,7 +609,7 @@ namespace TORDENO
       objCommand.Parameters.AddWithValue("@Handledby", Handledby);
       objCommand.Parameters.AddWithValue("@balDate", DateTime.UtcNow.AddMinutes(330).Date);
       objCommand.CommandType = System.Data.CommandType.StoredProcedure;
-      int res = objCommand.ExecuteNonQuery();
+      objCommand.ExecuteNonQuery();
       cn.Close();
       var data = dc.tblRecons.OrderByDescending(obj => obj.ReconID).Where(obj => obj.Handledby == Handledby).Take(1).SingleOrDefault();
       objReconDataContract.TotalDep = data.TotalDep;
@@ -939,9 +927,7 @@ namespace TORDENO
     }
     public String Test(String parValue)
     {
-      String returnValue = string.Empty;
-      returnValue = parValue;
-      return returnValue;
+      return parValue;
     }
     public String CloseAccount(String AccNo, String Handledby)
     {
@@ -1020,7 +1006,6 @@ namespace TORDENO
       {//1st Phase disbushrement withdaw phase
         if (data.IsLoanApproved && !data.IsLoanDisbursed)
         {
-          int res = 0;
           SqlConnection cn = new SqlConnection(str);
           SqlCommand objCommand = new SqlCommand("spappAddTransaction", cn);
           objCommand.CommandType = System.Data.CommandType.StoredProcedure;
@@ -1032,7 +1017,7 @@ namespace TORDENO
           objCommand.Parameters.AddWithValue("@naration", "DisburseAmount : " + data.DisburseAmount + " // InterestAmount: " + data.InterestAmount);
           objCommand.Parameters.AddWithValue("@description", data.DisburseAmount);
           cn.Open();
-          res = objCommand.ExecuteNonQuery();
+          objCommand.ExecuteNonQuery();
 
 
 
@@ -1045,7 +1030,7 @@ namespace TORDENO
           objCommand1.Parameters.AddWithValue("@ttype", "Income");
           objCommand1.Parameters.AddWithValue("@naration", "DisburseAmount : " + data.DisburseAmount + " // InterestAmount: " + data.InterestAmount);
           objCommand1.Parameters.AddWithValue("@description", data.DisburseAmount);
-          res = objCommand1.ExecuteNonQuery();
+          objCommand1.ExecuteNonQuery();
           cn.Close();
           var update = dc.tblAccountHolders.Where(obj => obj.AccountNumber == Convert.ToInt32(AccNo)).SingleOrDefault();
           update.IsLoanDisbursed = true;
@@ -1101,7 +1086,7 @@ namespace TORDENO
 
 
       objCommand.CommandType = System.Data.CommandType.StoredProcedure;
-      int res = objCommand.ExecuteNonQuery();
+      objCommand.ExecuteNonQuery();
       cn.Close();
       var data = dc.tblReconByAccountTypes.OrderByDescending(obj => obj.ReconID).Where(obj => obj.MobileNumber == Handledby && obj.ReconDate == DateTime.UtcNow.AddMinutes(330).Date).Take(1).SingleOrDefault();
       objReconDataContract.TotalDDSDeposit = data.TotalDDSDeposite;
@@ -1124,7 +1109,7 @@ namespace TORDENO
         int num = NextSecureNumber(11111, 99999);
         string strpostdata = "OTP to login to Sunrise Savings is " + num;
         String ss = smsGatewayUrl + "/api/mt/SendSMS?APIKey=YOUR_API_KEY&senderid=YOUR_SENDER_ID&channel=2&DCS=0&flashsms=0&number=" + MobileNumber + "&text=" + strpostdata + "&route=47&PEID=YOUR_PEID&DLTTemplateId=YOUR_OTP_TEMPLATE_ID";
-        String strResp = GetResponse(ss);
+        GetResponse(ss);
 
         using (SqlConnection con = new SqlConnection(str))
         {
@@ -1147,7 +1132,7 @@ namespace TORDENO
             cmd1.Parameters.AddWithValue("@mobileNumber", MobileNumber);
             cmd1.Parameters.AddWithValue("@OTPCode", num.ToString());
             cmd1.Parameters.AddWithValue("@OTPGenerateTime", DateTime.UtcNow.AddMinutes(330));
-            int res1 = cmd1.ExecuteNonQuery();
+            cmd1.ExecuteNonQuery();
 
             SqlCommand cmd2 = new SqlCommand("spDeleteOldOTP", con);
             cmd2.CommandType = System.Data.CommandType.StoredProcedure;
